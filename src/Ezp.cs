@@ -1,0 +1,95 @@
+using UnityEngine;
+using System.Collections;
+
+/// <summary>
+/// Blast segment spreading toward positive z, one copy each 1.5 units until Posicao passes PosiLi.
+/// </summary>
+public class Ezp : MonoBehaviour {
+
+	 public int Posicao;
+    public int PosiLi;
+	void Awake ()
+   	{
+   		// Particle rate and cap follow frame rate: at 60 fps, 300 and 30.
+   		particleSystem.emissionRate = FPS.FramePS * 10 / 2;
+   		particleSystem.maxParticles = (int)FPS.FramePS / 2;
+   	}
+   	
+     void Start () 
+    {
+       	// Removed at z of 16 or more, the arena edge.
+       	if(transform.position.z >= 16)
+   	{
+   		particleSystem.enableEmission = false;
+   		Destroy(gameObject);
+   	}
+   		
+   		particleSystem.emissionRate = FPS.FramePS * 10 / 2;
+   		particleSystem.maxParticles = (int)FPS.FramePS / 2;
+   		
+    	StartCoroutine(TimeFire());
+    	StartCoroutine(ExplosaoA());
+    	
+     transform.eulerAngles = new Vector3(0, 0, 0);
+     	
+     	if(Posicao <= PosiLi)
+     	{
+     		Vector3 GerarPos = new Vector3(transform.position.x, 0-0.05F, transform.position.z + 1.5F);
+     		// The copy inherits Posicao and increments it, so chain length is bounded by PosiLi.
+     		var WayDo = (GameObject) Instantiate(gameObject, GerarPos, Quaternion.identity);
+     		// Only the 0 yaw matters; x and z take position values.
+     		WayDo.transform.eulerAngles = new Vector3(transform.position.x, 0, transform.position.z);
+     		WayDo.gameObject.GetComponent<Ezp>().enabled = true;
+     		WayDo.gameObject.GetComponent<Ezp>().Posicao ++;
+     		
+     	}
+     }
+     
+ void Update () 
+   {  
+   if(transform.position.z >= 16)
+   	{
+   		particleSystem.enableEmission = false;
+   		Destroy(gameObject);
+   	}
+   		
+   		particleSystem.emissionRate = FPS.FramePS * 10 / 2;
+   		particleSystem.maxParticles = (int)FPS.FramePS / 2;
+   }
+    /// <summary>
+    /// Each segment lasts 0.5 s.
+    /// </summary>
+    System.Collections.IEnumerator TimeFire (){
+		yield return new WaitForSeconds(0.5F);
+        	Destroy(gameObject);
+	}
+	  
+	   /// <summary>
+	   /// A hero within one unit after 0.3 s sets VeriExplo.
+	   /// </summary>
+	   System.Collections.IEnumerator ExplosaoA ()
+   {
+	yield return new WaitForSeconds(0.3F);
+			if(Vector3.Distance(Controle.Hero,transform.position) < 1 && Controle.VeriExplo == false)
+			{
+			Controle.VeriExplo = true;
+			}
+	}
+	
+   void OnCollisionEnter(Collision Colisor)
+   {
+   
+   // Hitting Parede ends the segment so the blast stops at walls.
+   if(Colisor.transform.name == "Parede")
+ 	 {
+ 	 GetComponent<BoxCollider>().enabled = false;
+ 	 Destroy(gameObject);
+ 	 }
+ 	 else
+ 	 {
+ 	 // ExplosaoA marks this object as a live blast for other scripts.
+ 	 transform.tag = "ExplosaoA";	
+  	particleSystem.enableEmission = true;	
+ 	}
+	 }
+}
