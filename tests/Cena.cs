@@ -1,0 +1,106 @@
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+// The engine's stand-in and the scripts keep state in statics: one test at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Each test starts on an empty scene and empty PlayerPrefs, and builds by hand what a level's
+/// scene would hold.
+/// </summary>
+public abstract class Cena
+{
+	protected Cena()
+	{
+		Engine.Reset();
+		PlayerPrefs.DeleteAll();
+	}
+
+	protected static GameObject Objeto(string nome, float x, float z, string tag = "Untagged")
+	{
+		var o = new GameObject(nome) { tag = tag };
+		o.transform.position = new Vector3(x, 0, z);
+		o.AddComponent<BoxCollider>();
+		return o;
+	}
+
+	protected static T Com<T>(GameObject o) where T : Component, new()
+	{
+		return o.AddComponent<T>();
+	}
+
+	/// <summary>The hero: Controle, a child with Animation, AudioSource, BoxCollider, the death Image, the bombs.</summary>
+	protected static Controle Heroi(float x, float z)
+	{
+		var o = Objeto("Man", x, z, "Man");
+		Com<AudioSource>(o);
+		var controle = Com<Controle>(o);
+		var modelo = new GameObject("Modelo");
+		Com<Animation>(modelo);
+		modelo.transform.parent = o.transform;
+		controle.PlayerDeah = Com<Image>(new GameObject("PlayerDeah"));
+		controle.BombPlan = Bomba("Bomba", false);
+		controle.BombPlanTNT = Bomba("BombaTNT", true);
+		return controle;
+	}
+
+	/// <summary>Bomb's prefab: the four arms (+x, -x, +z, -z), then the explosion sound.</summary>
+	protected static GameObject Bomba(string nome, bool tnt)
+	{
+		var bomba = Engine.Prefab(nome);
+		var b = Com<Bomb>(bomba);
+		b.TNT = tnt;
+		b.Direcoes = Bracos();
+		return bomba;
+	}
+
+	protected static GameObject[] Bracos()
+	{
+		var som = Engine.Prefab("ExplosaoMina");
+		Com<AudioSource>(som);
+		var mina = Com<ExplosaoMina>(som);
+		mina.BomL = new AudioClip { name = "BomL" };
+		mina.BomM = new AudioClip { name = "BomM" };
+		return new[] { Braco<Exp>("Exp"), Braco<Exn>("Exn"), Braco<Ezp>("Ezp"), Braco<Ezn>("Ezn"), som };
+	}
+
+	// The arm's script starts switched off; Active switches it on.
+	static GameObject Braco<T>(string nome) where T : Behaviour, new()
+	{
+		var braco = Engine.Prefab(nome);
+		braco.tag = "Explosao";
+		Com<BoxCollider>(braco);
+		Com<ParticleSystem>(braco);
+		Com<T>(braco).enabled = false;
+		Com<Active>(braco);
+		return braco;
+	}
+
+	/// <summary>An enemy on the lane x = RX heading 0, with its detector and a tall collider.</summary>
+	protected static Movimento Inimigo(string nome, float x, float z, float andar = 2)
+	{
+		var o = Objeto(nome, x, z, "Enemys");
+		o.GetComponent<BoxCollider>().size = new Vector3(1, 5, 1);
+		Com<AudioSource>(o);
+		var m = Com<Movimento>(o);
+		m.andar = andar;
+		m.RX = x;
+		m.RZ = z;
+		m.Detector = Engine.Prefab("Detector");
+		m.Detector.tag = "Detector";
+		Com<BoxCollider>(m.Detector);
+		Com<DesLoc>(m.Detector);
+		var dect = Com<DectF>(m.Detector);
+		dect.andar = 10;
+		dect.RedutorV = Engine.Prefab("Redutor");
+		dect.RedutorV.tag = "Redutor";
+		Com<BoxCollider>(dect.RedutorV);
+		return m;
+	}
+
+	protected static int Contar(string tag)
+	{
+		return GameObject.FindGameObjectsWithTag(tag).Length;
+	}
+}

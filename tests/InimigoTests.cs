@@ -1,0 +1,90 @@
+using UnityEngine;
+using Xunit;
+
+public class InimigoTests : Cena
+{
+	[Fact]
+	public void J5_InimigoAndaNaGradeEViraNoCruzamento()
+	{
+		Random.seed = 3;
+		var inimigo = Inimigo("Aranha", 0, -6);
+		inimigo.transform.position = new Vector3(0.4f, 0, -6);
+		Objeto("Cruzamento", 4, -2, "Rotacionador");
+		Engine.Run(0.5f);
+		Assert.Equal(0f, inimigo.transform.position.x);
+		Assert.Equal(-5, inimigo.transform.position.z, 0.1);
+
+		// The lane leads to the junction at (4, -2): it takes that lane and a heading of the four.
+		inimigo.RX = 4;
+		inimigo.transform.position = new Vector3(4, 0, -4);
+		Engine.Run(1.5f);
+		Assert.True(inimigo.VeriRan);
+		Assert.Equal(-2f, inimigo.RZ);
+		Assert.Equal(90f, inimigo.Rotacao);
+		Assert.Equal(-2f, inimigo.transform.position.z);
+		Assert.Equal(6, inimigo.transform.position.x, 0.1);
+	}
+
+	[Fact]
+	public void MovimentoNaoSaiDaArena()
+	{
+		var inimigo = Inimigo("Aranha", 0, 13);
+		Engine.Run(1);
+		Assert.Equal(180f, inimigo.Rotacao);
+		Assert.InRange(inimigo.transform.position.z, 13, 14.1f);
+
+		// At the corner junction only 180 and 270 stay inside.
+		for (int semente = 0; semente < 12; semente++)
+		{
+			Engine.Reset();
+			Random.seed = semente;
+			inimigo = Inimigo("Aranha", 14, 13.5f, 0);
+			Objeto("Canto", 14, 14, "Rotacionador");
+			Engine.Step(1f / 60);
+			Assert.Contains(inimigo.Rotacao, new[] { 180f, 270f });
+		}
+	}
+
+	[Fact]
+	public void J6_InimigoVeECacaOHeroi()
+	{
+		var inimigo = Inimigo("Peixe", 0, -6);
+		var modelo = new GameObject("PeixeModelo");
+		Com<Animation>(modelo);
+		var velo = Com<PeixeVelo>(modelo);
+		modelo.transform.parent = inimigo.transform;
+		var heroi = Heroi(0, 0);
+		Engine.Run(1);
+		Assert.True(inimigo.Cacando);
+		Assert.Equal(4f, inimigo.andar);
+		Assert.Equal(2f, modelo.GetComponent<Animation>()["Peixe"].speed);
+		var redutores = GameObject.FindGameObjectsWithTag("Redutor");
+		Assert.Single(redutores);
+		Assert.Equal("Peixe", redutores[0].name);
+		Assert.Equal(new Vector3(0, -2, 0), redutores[0].transform.position);
+
+		heroi.DDireita();
+		Engine.Run(2);
+		Assert.False(inimigo.Cacando);
+		Assert.Equal(0, Contar("Redutor"));
+		Assert.Equal(1f, modelo.GetComponent<Animation>()["Peixe"].speed);
+	}
+
+	[Fact]
+	public void J7_ExplosaoMataOInimigo()
+	{
+		PlayerPrefs.SetInt("Pontuacao", 10);
+		var inimigo = Inimigo("Escorpiao", 0, 0, 0);
+		inimigo.PontosMob = 200;
+		inimigo.ObjBonus = Engine.Prefab("Energia");
+		inimigo.ObjBonus.tag = "Energia";
+		Engine.Step(1f / 60);
+		Objeto("Explosao", 0, 0.5f, "ExplosaoA");
+		Engine.Step(1f / 60);
+		Assert.True(inimigo == null);
+		Assert.Equal(210, PlayerPrefs.GetInt("Pontuacao"));
+		var bonus = GameObject.FindGameObjectsWithTag("Energia");
+		Assert.Single(bonus);
+		Assert.Equal(new Vector3(0, 0, 0), bonus[0].transform.position);
+	}
+}
