@@ -7,6 +7,7 @@ public class ArramesoShuri : MonoBehaviour {
 
 	void Start () {
 		transform.eulerAngles = PosiHerdada;
+		StartCoroutine(Destuir());
 	}
 	
 	/// <summary>

@@ -20,7 +20,7 @@ public class ExplosaoEnemy : MonoBehaviour {
 			Vector3 Pos1 = new Vector3(transform.position.x, transform.position.y, transform.position.z);
 			var E1 = (GameObject)Instantiate(Direcoes[0], Pos1, Quaternion.identity);
 			E1.transform.eulerAngles = new Vector3(transform.rotation.x, 270, transform.rotation.z);
-			// Index 0 must carry Exp, 1 Exn, 2 Ezp and 3 Exp again, or GetComponent returns null.
+			// Index 0 must carry Exp, 1 Exn, 2 Ezp and 3 Ezn, or GetComponent returns null.
 			E1.gameObject.GetComponent<Exp>().PosiLi = 2;
 			
 			Vector3 Pos2 = new Vector3(transform.position.x, transform.position.y, transform.position.z);
@@ -38,7 +38,7 @@ public class ExplosaoEnemy : MonoBehaviour {
 			// The x and z passed are quaternion components, not angles; only the yaw is
 			// meaningful.
 			E4.transform.eulerAngles = new Vector3(transform.rotation.x, 180, transform.rotation.z);	
-			E4.gameObject.GetComponent<Exp>().PosiLi = 2;
+			E4.gameObject.GetComponent<Ezn>().PosiLi = 2;
 		}
 	}
 }

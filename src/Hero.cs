@@ -9,6 +9,7 @@ public class Hero : MonoBehaviour {
    void Start () {
    // Stores the quaternion x component, not an angle in degrees.
    RotateX = transform.rotation.x;
+   StartCoroutine(VerficadorDeNome());
  
    }
  
@@ -25,7 +26,7 @@ public class Hero : MonoBehaviour {
   	}
    }
    /// <summary>
-   /// Resets the object's name to Hero every 0.1 s; Start does not launch it.
+   /// Resets the object's name to Hero every 0.1 s; Start launches it.
    /// </summary>
    System.Collections.IEnumerator VerficadorDeNome ()
   	{

@@ -58,6 +58,7 @@ public abstract class Cena
 	protected static GameObject[] Bracos()
 	{
 		var som = Engine.Prefab("ExplosaoMina");
+		som.tag = "Som";
 		Com<AudioSource>(som);
 		var mina = Com<ExplosaoMina>(som);
 		mina.BomL = new AudioClip { name = "BomL" };
@@ -102,5 +103,14 @@ public abstract class Cena
 	protected static int Contar(string tag)
 	{
 		return GameObject.FindGameObjectsWithTag(tag).Length;
+	}
+
+	/// <summary>Where the blast segments are, whether they have touched something yet or not.</summary>
+	protected static System.Collections.Generic.List<Vector3> Segmentos()
+	{
+		var lista = new System.Collections.Generic.List<Vector3>();
+		foreach (var tag in new[] { "Explosao", "ExplosaoA" })
+			foreach (var o in GameObject.FindGameObjectsWithTag(tag)) lista.Add(o.transform.position);
+		return lista;
 	}
 }

@@ -87,4 +87,20 @@ public class InimigoTests : Cena
 		Assert.Single(bonus);
 		Assert.Equal(new Vector3(0, 0, 0), bonus[0].transform.position);
 	}
+
+	[Fact]
+	public void J8_InimigoQueExplode()
+	{
+		var inimigo = Com<ExplosaoEnemy>(Objeto("Bomber", 0, 0, "Enemys"));
+		inimigo.Direcoes = Bracos();
+		Objeto("Explosao", 0.5f, 0, "ExplosaoA");
+		Engine.Run(0.1f);
+		Assert.True(inimigo == null);
+		Assert.Equal(1, Contar("Som"));
+		var segmentos = Segmentos();
+		foreach (var ponta in new[] { new Vector3(4.5f, -0.05f, 0), new Vector3(-4.5f, -0.05f, 0), new Vector3(0, -0.05f, 4.5f), new Vector3(0, -0.05f, -4.5f) })
+			Assert.Contains(ponta, segmentos);
+		// Four segments an arm, and the blast that touched it.
+		Assert.Equal(17, segmentos.Count);
+	}
 }
