@@ -49,6 +49,7 @@ public abstract class Cena
 	protected static GameObject Bomba(string nome, bool tnt)
 	{
 		var bomba = Engine.Prefab(nome);
+		bomba.tag = nome;
 		var b = Com<Bomb>(bomba);
 		b.TNT = tnt;
 		b.Direcoes = Bracos();
@@ -79,10 +80,12 @@ public abstract class Cena
 	}
 
 	/// <summary>An enemy on the lane x = RX heading 0, with its detector and a tall collider.</summary>
-	protected static Movimento Inimigo(string nome, float x, float z, float andar = 2)
+	protected static Movimento Inimigo(string nome, float x, float z, float andar = 2, bool prefab = false)
 	{
-		var o = Objeto(nome, x, z, "Enemys");
-		o.GetComponent<BoxCollider>().size = new Vector3(1, 5, 1);
+		var o = prefab ? Engine.Prefab(nome) : new GameObject(nome);
+		o.tag = "Enemys";
+		o.transform.position = new Vector3(x, 0, z);
+		Com<BoxCollider>(o).size = new Vector3(1, 5, 1);
 		Com<AudioSource>(o);
 		var m = Com<Movimento>(o);
 		m.andar = andar;

@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 public class InimigoTests : Cena
@@ -102,5 +103,34 @@ public class InimigoTests : Cena
 			Assert.Contains(ponta, segmentos);
 		// Four segments an arm, and the blast that touched it.
 		Assert.Equal(17, segmentos.Count);
+	}
+
+	[Fact]
+	public void ContagemDeInimigosCorEEspinho()
+	{
+		Com<Statiscas>(new GameObject("Statiscas"));
+		var cor = Com<ColorCorrect>(new GameObject("ColorCorrect"));
+		cor.Imagem = Com<Image>(cor.gameObject);
+		var aranha = Inimigo("Aranha", 0, 0);
+		Com<DobradorEspinho>(aranha.gameObject);
+		Engine.Step(1f / 60);
+		Assert.Equal(1, Statiscas.NumeroInimigos);
+		Assert.Equal(Color.green, cor.Imagem.color);
+		Engine.Run(1.1f);
+		Assert.Equal(Color.white, cor.Imagem.color);
+		// The flash started a coroutine each frame until VeriE caught up: let them end.
+		Engine.Run(1);
+
+		Objeto("Espinho", 0, aranha.transform.position.z + 0.5f, "Espinho");
+		Engine.Step(1f / 60);
+		Assert.Equal(4f, aranha.andarIni);
+		Assert.Equal(8f, aranha.Correr);
+
+		Object.Destroy(aranha.gameObject);
+		Engine.Run(0.1f);
+		Assert.Equal(0, Statiscas.NumeroInimigos);
+		Assert.Equal(Color.red, cor.Imagem.color);
+		Engine.Run(1.1f);
+		Assert.Equal(Color.white, cor.Imagem.color);
 	}
 }
