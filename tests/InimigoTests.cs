@@ -80,8 +80,9 @@ public class InimigoTests : Cena
 		inimigo.ObjBonus = Engine.Prefab("Energia");
 		inimigo.ObjBonus.tag = "Energia";
 		Engine.Step(1f / 60);
-		Objeto("Explosao", 0, 0.5f, "ExplosaoA");
-		Engine.Step(1f / 60);
+		// A real arm: it takes its ExplosaoA tag on its first contact.
+		Object.Instantiate(Bracos()[0], new Vector3(0, -0.05f, 0.5f), Quaternion.identity);
+		Engine.Run(0.1f);
 		Assert.True(inimigo == null);
 		Assert.Equal(210, PlayerPrefs.GetInt("Pontuacao"));
 		var bonus = GameObject.FindGameObjectsWithTag("Energia");
