@@ -65,8 +65,8 @@ public class BombaTests : Cena
 		heroi.ButaoLancaBloco = new GameObject("ButaoLancaBloco");
 		foreach (var botao in new[] { heroi.ButaoBomb, heroi.ButaoLancaBloco })
 		{
-			Com<Button>(botao);
-			Com<Image>(botao);
+			botao.AddComponent<Button>();
+			botao.AddComponent<Image>();
 		}
 		var andando = heroi.GetComponentInChildren<Animation>()["Andando"];
 		Objeto("Energia", 0.5f, 0, "Energia");

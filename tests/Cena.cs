@@ -25,21 +25,16 @@ public abstract class Cena
 		return o;
 	}
 
-	protected static T Com<T>(GameObject o) where T : Component, new()
-	{
-		return o.AddComponent<T>();
-	}
-
 	/// <summary>The hero: Controle, a child with Animation, AudioSource, BoxCollider, the death Image, the bombs.</summary>
 	protected static Controle Heroi(float x, float z)
 	{
 		var o = Objeto("Man", x, z, "Man");
-		Com<AudioSource>(o);
-		var controle = Com<Controle>(o);
+		o.AddComponent<AudioSource>();
+		var controle = o.AddComponent<Controle>();
 		var modelo = new GameObject("Modelo");
-		Com<Animation>(modelo);
+		modelo.AddComponent<Animation>();
 		modelo.transform.parent = o.transform;
-		controle.PlayerDeah = Com<Image>(new GameObject("PlayerDeah"));
+		controle.PlayerDeah = new GameObject("PlayerDeah").AddComponent<Image>();
 		controle.BombPlan = Bomba("Bomba", false);
 		controle.BombPlanTNT = Bomba("BombaTNT", true);
 		return controle;
@@ -50,7 +45,7 @@ public abstract class Cena
 	{
 		var bomba = Engine.Prefab(nome);
 		bomba.tag = nome;
-		var b = Com<Bomb>(bomba);
+		var b = bomba.AddComponent<Bomb>();
 		b.TNT = tnt;
 		b.Direcoes = Bracos();
 		return bomba;
@@ -60,8 +55,8 @@ public abstract class Cena
 	{
 		var som = Engine.Prefab("ExplosaoMina");
 		som.tag = "Som";
-		Com<AudioSource>(som);
-		var mina = Com<ExplosaoMina>(som);
+		som.AddComponent<AudioSource>();
+		var mina = som.AddComponent<ExplosaoMina>();
 		mina.BomL = new AudioClip { name = "BomL" };
 		mina.BomM = new AudioClip { name = "BomM" };
 		return new[] { Braco<Exp>("Exp"), Braco<Exn>("Exn"), Braco<Ezp>("Ezp"), Braco<Ezn>("Ezn"), som };
@@ -72,10 +67,10 @@ public abstract class Cena
 	{
 		var braco = Engine.Prefab(nome);
 		braco.tag = "Explosao";
-		Com<BoxCollider>(braco);
-		Com<ParticleSystem>(braco);
-		Com<T>(braco).enabled = false;
-		Com<Active>(braco);
+		braco.AddComponent<BoxCollider>();
+		braco.AddComponent<ParticleSystem>();
+		braco.AddComponent<T>().enabled = false;
+		braco.AddComponent<Active>();
 		return braco;
 	}
 
@@ -85,21 +80,21 @@ public abstract class Cena
 		var o = prefab ? Engine.Prefab(nome) : new GameObject(nome);
 		o.tag = "Enemys";
 		o.transform.position = new Vector3(x, 0, z);
-		Com<BoxCollider>(o).size = new Vector3(1, 5, 1);
-		Com<AudioSource>(o);
-		var m = Com<Movimento>(o);
+		o.AddComponent<BoxCollider>().size = new Vector3(1, 5, 1);
+		o.AddComponent<AudioSource>();
+		var m = o.AddComponent<Movimento>();
 		m.andar = andar;
 		m.RX = x;
 		m.RZ = z;
 		m.Detector = Engine.Prefab("Detector");
 		m.Detector.tag = "Detector";
-		Com<BoxCollider>(m.Detector);
-		Com<DesLoc>(m.Detector);
-		var dect = Com<DectF>(m.Detector);
+		m.Detector.AddComponent<BoxCollider>();
+		m.Detector.AddComponent<DesLoc>();
+		var dect = m.Detector.AddComponent<DectF>();
 		dect.andar = 10;
 		dect.RedutorV = Engine.Prefab("Redutor");
 		dect.RedutorV.tag = "Redutor";
-		Com<BoxCollider>(dect.RedutorV);
+		dect.RedutorV.AddComponent<BoxCollider>();
 		return m;
 	}
 

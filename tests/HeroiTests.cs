@@ -41,7 +41,7 @@ public class HeroiTests : Cena
 			PlayerPrefs.SetString("Idioma", "Portugues");
 			PlayerPrefs.SetInt("Vida", vidas);
 			PlayerPrefs.SetInt("Pontuacao", 100);
-			var nivel = Com<Statiscas>(new GameObject("Statiscas"));
+			var nivel = new GameObject("Statiscas").AddComponent<Statiscas>();
 			var heroi = Heroi(0, 0);
 			Engine.Step(1f / 60);
 			Assert.False(heroi.PlayerDeah.enabled);

@@ -51,8 +51,8 @@ public class InimigoTests : Cena
 	{
 		var inimigo = Inimigo("Peixe", 0, -6);
 		var modelo = new GameObject("PeixeModelo");
-		Com<Animation>(modelo);
-		var velo = Com<PeixeVelo>(modelo);
+		modelo.AddComponent<Animation>();
+		var velo = modelo.AddComponent<PeixeVelo>();
 		modelo.transform.parent = inimigo.transform;
 		var heroi = Heroi(0, 0);
 		Engine.Run(1);
@@ -93,7 +93,7 @@ public class InimigoTests : Cena
 	[Fact]
 	public void J8_InimigoQueExplode()
 	{
-		var inimigo = Com<ExplosaoEnemy>(Objeto("Bomber", 0, 0, "Enemys"));
+		var inimigo = Objeto("Bomber", 0, 0, "Enemys").AddComponent<ExplosaoEnemy>();
 		inimigo.Direcoes = Bracos();
 		Objeto("Explosao", 0.5f, 0, "ExplosaoA");
 		Engine.Run(0.1f);
@@ -109,11 +109,11 @@ public class InimigoTests : Cena
 	[Fact]
 	public void ContagemDeInimigosCorEEspinho()
 	{
-		Com<Statiscas>(new GameObject("Statiscas"));
-		var cor = Com<ColorCorrect>(new GameObject("ColorCorrect"));
-		cor.Imagem = Com<Image>(cor.gameObject);
+		new GameObject("Statiscas").AddComponent<Statiscas>();
+		var cor = new GameObject("ColorCorrect").AddComponent<ColorCorrect>();
+		cor.Imagem = cor.gameObject.AddComponent<Image>();
 		var aranha = Inimigo("Aranha", 0, 0);
-		Com<DobradorEspinho>(aranha.gameObject);
+		aranha.gameObject.AddComponent<DobradorEspinho>();
 		Engine.Step(1f / 60);
 		Assert.Equal(1, Statiscas.NumeroInimigos);
 		Assert.Equal(Color.green, cor.Imagem.color);

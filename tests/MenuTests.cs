@@ -8,7 +8,7 @@ public class MenuTests : Cena
 	static GameObject Modelo(string nome, int materiais)
 	{
 		var o = new GameObject(nome);
-		Com<Renderer>(o).materials = new Material[materiais];
+		o.AddComponent<Renderer>().materials = new Material[materiais];
 		for (int i = 0; i < materiais; i++) o.renderer.materials[i] = new Material();
 		return o;
 	}
@@ -16,16 +16,16 @@ public class MenuTests : Cena
 	static Cores Editor(string nome)
 	{
 		var o = new GameObject(nome);
-		Com<AudioSource>(o);
-		var cores = Com<Cores>(o);
+		o.AddComponent<AudioSource>();
+		var cores = o.AddComponent<Cores>();
 		cores.Cabeca = Modelo("Cabeca", 5);
 		cores.Braco = Modelo("Braco", 2);
 		cores.Perna = Modelo("Perna", 2);
-		cores.ButaoHead = Com<Image>(new GameObject("ButaoHead"));
-		cores.ButaoLiga = Com<Image>(new GameObject("ButaoLiga"));
-		cores.ButaoPonta = Com<Image>(new GameObject("ButaoPonta"));
-		cores.Avancartext = Com<Text>(new GameObject("Avancar"));
-		cores.Voltartext = Com<Text>(new GameObject("Voltar"));
+		cores.ButaoHead = new GameObject("ButaoHead").AddComponent<Image>();
+		cores.ButaoLiga = new GameObject("ButaoLiga").AddComponent<Image>();
+		cores.ButaoPonta = new GameObject("ButaoPonta").AddComponent<Image>();
+		cores.Avancartext = new GameObject("Avancar").AddComponent<Text>();
+		cores.Voltartext = new GameObject("Voltar").AddComponent<Text>();
 		return cores;
 	}
 
@@ -34,7 +34,7 @@ public class MenuTests : Cena
 	{
 		PlayerPrefs.SetString("Idioma", "Ingles");
 		var cores = Editor("EditHero");
-		var face = Com<Face>(Modelo("Tela", 2));
+		var face = Modelo("Tela", 2).AddComponent<Face>();
 		Engine.Step(1f / 60);
 		Assert.Equal("  Next", cores.Avancartext.text);
 		Assert.Equal("  Back", cores.Voltartext.text);
@@ -92,19 +92,19 @@ public class MenuTests : Cena
 	[Fact]
 	public void J16_ConfiguracaoDeSom()
 	{
-		var audio = Com<Audio>(new GameObject("Audio"));
-		audio.EfeitoSonoro = Com<Image>(new GameObject("EfeitoSonoro"));
-		audio.SomOnOff = Com<Image>(new GameObject("SomOnOff"));
+		var audio = new GameObject("Audio").AddComponent<Audio>();
+		audio.EfeitoSonoro = new GameObject("EfeitoSonoro").AddComponent<Image>();
+		audio.SomOnOff = new GameObject("SomOnOff").AddComponent<Image>();
 		audio.Volume = new Sprite();
 		audio.mute = new Sprite();
 		audio.MusicaON = new Sprite();
 		audio.MusicaOFF = new Sprite();
 		var efeito = new GameObject("Explosao");
-		Com<AudioSource>(efeito);
-		Com<AudioOnOff>(efeito);
+		efeito.AddComponent<AudioSource>();
+		efeito.AddComponent<AudioOnOff>();
 		var fundo = new GameObject("SomDeFundo");
-		Com<AudioSource>(fundo);
-		Com<AudioOnOff>(fundo);
+		fundo.AddComponent<AudioSource>();
+		fundo.AddComponent<AudioOnOff>();
 		Engine.Step(1f / 60);
 		Assert.False(efeito.GetComponent<AudioSource>().mute);
 		Assert.Same(audio.Volume, audio.EfeitoSonoro.sprite);
@@ -128,15 +128,15 @@ public class MenuTests : Cena
 	static GameObject Botao(string nome)
 	{
 		var o = new GameObject(nome);
-		Com<Text>(o);
+		o.AddComponent<Text>();
 		return o;
 	}
 
 	static BotaoMenu Pausa()
 	{
 		var o = Botao("Menu");
-		Com<AudioSource>(o);
-		var menu = Com<BotaoMenu>(o);
+		o.AddComponent<AudioSource>();
+		var menu = o.AddComponent<BotaoMenu>();
 		menu.BotaoCamera = Botao("Camera");
 		menu.BotaoVoltar = Botao("Voltar");
 		menu.BotaoMenuPrincipal = Botao("MenuPrincipal");
@@ -207,8 +207,8 @@ public class MenuTests : Cena
 	public void J18_TelasFinais()
 	{
 		PlayerPrefs.SetString("Idioma", "Ingles");
-		var fim = Com<FimGame>(new GameObject("FimGame"));
-		fim.TelaFinalGame = Com<Image>(fim.gameObject);
+		var fim = new GameObject("FimGame").AddComponent<FimGame>();
+		fim.TelaFinalGame = fim.gameObject.AddComponent<Image>();
 		fim.Ingles = new Sprite();
 		Engine.Run(1.9f);
 		Assert.Same(fim.Ingles, fim.TelaFinalGame.sprite);
@@ -217,8 +217,8 @@ public class MenuTests : Cena
 		Assert.Equal("Menu", Application.loadedLevelName);
 
 		Engine.Reset();
-		var creditos = Com<Creditos>(new GameObject("Creditos"));
-		creditos.Parabenizacao = Com<Image>(creditos.gameObject);
+		var creditos = new GameObject("Creditos").AddComponent<Creditos>();
+		creditos.Parabenizacao = creditos.gameObject.AddComponent<Image>();
 		creditos.Ingles = new Sprite();
 		Engine.Run(4.9f);
 		Assert.Same(creditos.Ingles, creditos.Parabenizacao.sprite);
@@ -230,12 +230,12 @@ public class MenuTests : Cena
 	static AdsRecompensado Oferta()
 	{
 		var o = new GameObject("Oferta");
-		Com<Button>(o).enabled = false;
-		Com<Image>(o).enabled = false;
+		o.AddComponent<Button>().enabled = false;
+		o.AddComponent<Image>().enabled = false;
 		var texto = new GameObject("Texto");
-		Com<Text>(texto).enabled = false;
+		texto.AddComponent<Text>().enabled = false;
 		texto.transform.parent = o.transform;
-		return Com<AdsRecompensado>(o);
+		return o.AddComponent<AdsRecompensado>();
 	}
 
 	[Fact]
@@ -243,7 +243,7 @@ public class MenuTests : Cena
 	{
 		PlayerPrefs.SetInt("Vida", 1);
 		PlayerPrefs.SetInt("AnuncioRound", 2);
-		Com<Anuncio>(new GameObject("Anuncio"));
+		new GameObject("Anuncio").AddComponent<Anuncio>();
 		Engine.Run(0.6f);
 		Assert.Equal(1, PlayerPrefs.GetInt("AnuncioNormal"));
 		Assert.Equal(0, PlayerPrefs.GetInt("AnuncioRound"));
@@ -271,7 +271,7 @@ public class MenuTests : Cena
 			Engine.Reset();
 			PlayerPrefs.SetInt("Vida", vida);
 			PlayerPrefs.SetInt("AnuncioRound", rodada);
-			Com<Anuncio>(new GameObject("Anuncio"));
+			new GameObject("Anuncio").AddComponent<Anuncio>();
 			Engine.Run(1);
 			Assert.Equal(depois, PlayerPrefs.GetInt("AnuncioRound"));
 			Assert.Equal(anuncios, PlayerPrefs.GetInt("AnuncioNormal"));

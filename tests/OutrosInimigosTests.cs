@@ -5,7 +5,7 @@ public class OutrosInimigosTests : Cena
 {
 	static MovimentoGhost Fantasma(float x, float z, float rotacao)
 	{
-		var fantasma = Com<MovimentoGhost>(Objeto("Ghost", x, z));
+		var fantasma = Objeto("Ghost", x, z).AddComponent<MovimentoGhost>();
 		fantasma.andar = 2;
 		fantasma.Rotacao = rotacao;
 		fantasma.RX = x;
@@ -80,9 +80,9 @@ public class OutrosInimigosTests : Cena
 	static MovimentoMan Bomber(string nome, float x, float z)
 	{
 		var o = Objeto(nome, x, z);
-		Com<Animation>(o);
-		Com<AudioSource>(o);
-		var bomber = Com<MovimentoMan>(o);
+		o.AddComponent<Animation>();
+		o.AddComponent<AudioSource>();
+		var bomber = o.AddComponent<MovimentoMan>();
 		bomber.andar = 2;
 		bomber.RX = x;
 		bomber.BombPlan = Bomba("Bomba", false);
@@ -134,17 +134,17 @@ public class OutrosInimigosTests : Cena
 	public void J14_Rastreador()
 	{
 		var heroi = Objeto("Man", 6, 0, "Man");
-		Com<Passos>(heroi);
+		heroi.AddComponent<Passos>();
 		var rastreador = Objeto("Rastreador", 0, 0, "Enemys");
-		var agente = Com<NavMeshAgent>(rastreador);
+		var agente = rastreador.AddComponent<NavMeshAgent>();
 		agente.speed = 2;
-		var pista = Com<Pista>(rastreador);
+		var pista = rastreador.AddComponent<Pista>();
 		pista.Rastreador = Engine.Prefab("Rastro");
 		pista.Rastreador.tag = "Rastreador";
-		Com<BoxCollider>(pista.Rastreador);
-		Com<Rastreadorr>(pista.Rastreador).Hero = heroi.transform;
-		var seguidor = Com<Seguir>(Objeto("Seguidor", -6, 0));
-		Com<NavMeshAgent>(seguidor.gameObject).speed = 1;
+		pista.Rastreador.AddComponent<BoxCollider>();
+		pista.Rastreador.AddComponent<Rastreadorr>().Hero = heroi.transform;
+		var seguidor = Objeto("Seguidor", -6, 0).AddComponent<Seguir>();
+		seguidor.gameObject.AddComponent<NavMeshAgent>().speed = 1;
 		seguidor.SeguirHero = heroi.transform;
 
 		Engine.Run(1);

@@ -8,16 +8,16 @@ public class PecasTests : Cena
 	{
 		FPS.FramePS = 60;
 		Objeto("Parede", 3, 0);
-		var estrela = Com<EstrelaAvanc>(Objeto("Estrela", 0, 0));
+		var estrela = Objeto("Estrela", 0, 0).AddComponent<EstrelaAvanc>();
 		estrela.andar = 4;
 		estrela.RotacaoErd = 90;
 		Objeto("Parede", 3, 6);
-		var azul = Com<EstrelaBlue>(Objeto("EstrelaAzul", 0, 6));
-		Com<Renderer>(azul.gameObject);
+		var azul = Objeto("EstrelaAzul", 0, 6).AddComponent<EstrelaBlue>();
+		azul.gameObject.AddComponent<Renderer>();
 		azul.andar = 4;
 		azul.RotacaoErd = 90;
 		azul.Star = Engine.Prefab("LancEstrelha");
-		var shuriken = Com<ArramesoShuri>(Objeto("Shuriken", -6, -12));
+		var shuriken = Objeto("Shuriken", -6, -12).AddComponent<ArramesoShuri>();
 		shuriken.Velocidade = 1;
 
 		Engine.Run(0.55f);
@@ -35,8 +35,8 @@ public class PecasTests : Cena
 
 		var gelo = Engine.Prefab("Gelo");
 		gelo.tag = "Gelo";
-		Com<Degelo>(gelo);
-		var tiro = Com<InsGelo>(Objeto("TiroGelo", 6, -6));
+		gelo.AddComponent<Degelo>();
+		var tiro = Objeto("TiroGelo", 6, -6).AddComponent<InsGelo>();
 		tiro.BlocoGelo = gelo;
 		Heroi(6.5f, -6);
 		Engine.Step(1f / 60);
@@ -47,11 +47,11 @@ public class PecasTests : Cena
 		Engine.Run(0.2f);
 		Assert.Equal(0, Contar("Gelo"));
 
-		var arma = Com<ArmaTest>(new GameObject("Arma"));
+		var arma = new GameObject("Arma").AddComponent<ArmaTest>();
 		arma.transform.eulerAngles = new Vector3(0, 90, 0);
 		arma.Municao = Engine.Prefab("Municao");
 		arma.Municao.tag = "Bala";
-		Com<Municao>(arma.Municao);
+		arma.Municao.AddComponent<Municao>();
 		Engine.Run(10f / 60);
 		var balas = GameObject.FindGameObjectsWithTag("Bala");
 		Assert.Equal(10, balas.Length);
@@ -64,15 +64,15 @@ public class PecasTests : Cena
 		Objeto("Grama", 0, 0).GetComponent<BoxCollider>().size = new Vector3(30, 1, 30);
 		var caixa = Objeto("Caixa", 4, 4);
 		caixa.transform.position = new Vector3(4, 3, 4);
-		Com<Rigidbody>(caixa);
-		Com<BoxAndroid>(caixa);
+		caixa.AddComponent<Rigidbody>();
+		caixa.AddComponent<BoxAndroid>();
 
 		Colisor.Detector = true;
 		var colisor = Objeto("Colisor", -4, -4);
 		colisor.transform.position = new Vector3(-4, 3, -4);
-		Com<Colisor>(colisor);
+		colisor.AddComponent<Colisor>();
 
-		Com<Destruidor>(Objeto("Destruidor", 8, 8)).transform.position = new Vector3(8, 3, 8);
+		Objeto("Destruidor", 8, 8).AddComponent<Destruidor>().transform.position = new Vector3(8, 3, 8);
 		var detector = Objeto("Detector", 8.5f, 8, "Detector");
 		detector.transform.position = new Vector3(8.5f, 3, 8);
 		var explosao = Objeto("Explosao", 8, 8.5f, "Explosao");
@@ -80,21 +80,21 @@ public class PecasTests : Cena
 
 		var heroi = Objeto("Hero(Clone)", -8, 8);
 		heroi.transform.position = new Vector3(-8, 3, 8);
-		Com<Hero>(heroi);
-		var passos = Com<Passos>(heroi);
+		heroi.AddComponent<Hero>();
+		var passos = heroi.AddComponent<Passos>();
 		var detector2 = Objeto("Detector2", -8.5f, 8, "Detector2");
 		detector2.transform.position = new Vector3(-8.5f, 3, 8);
 
-		var olho = Com<Olho>(new GameObject("Olho"));
+		var olho = new GameObject("Olho").AddComponent<Olho>();
 		olho.posicaoOlho = new Vector3(2, 1, 2);
 
 		Random.seed = 1;
 		var aranha = new GameObject("Aranha3D");
-		Com<Renderer>(aranha).materials[0].color = new Color(0.3f, 0.3f, 0.3f, 1);
-		Com<StartColor>(aranha);
+		aranha.AddComponent<Renderer>().materials[0].color = new Color(0.3f, 0.3f, 0.3f, 1);
+		aranha.AddComponent<StartColor>();
 		var outro = new GameObject("Pedra");
-		Com<Renderer>(outro);
-		Com<StartColor>(outro);
+		outro.AddComponent<Renderer>();
+		outro.AddComponent<StartColor>();
 
 		Engine.Step(1f / 60);
 		Assert.False(Colisor.Detector);

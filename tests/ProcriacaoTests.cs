@@ -13,19 +13,19 @@ public class ProcriacaoTests : Cena
 	public void J9_InimigosSeMultiplicam()
 	{
 		var aranha = Inimigo("Aranha", -8, -8, 0);
-		var ovo = Com<InstOvo>(aranha.gameObject);
+		var ovo = aranha.gameObject.AddComponent<InstOvo>();
 		ovo.TempoOvo = 1;
 		ovo.Ovo = Engine.Prefab("Ovo");
-		Com<BoxCollider>(ovo.Ovo);
-		Com<InstMons>(ovo.Ovo).TempoQuebraOvo = 2;
+		ovo.Ovo.AddComponent<BoxCollider>();
+		ovo.Ovo.AddComponent<InstMons>().TempoQuebraOvo = 2;
 		ovo.Ovo.tag = "Ovo";
 
 		var peixe = Inimigo("Peixe", 0, -8, 3);
 		peixe.PontosMob = 100;
-		Com<PeixeEvol>(peixe.gameObject).Tempo = 1;
+		peixe.gameObject.AddComponent<PeixeEvol>().Tempo = 1;
 
 		var olho = Inimigo("Olho", 8, -8, 0);
-		var procriador = Com<OlhoProcriador>(olho.gameObject);
+		var procriador = olho.gameObject.AddComponent<OlhoProcriador>();
 		procriador.Normal = Inimigo("Normal", 0, 0, 1, true).gameObject;
 		procriador.Normal.GetComponent<Movimento>().enabled = false;
 
@@ -60,8 +60,8 @@ public class ProcriacaoTests : Cena
 	{
 		var aranha = Inimigo("Aranha", 0, 0, 0);
 		var ovo = Engine.Prefab("Ovo");
-		Com<BoxCollider>(ovo);
-		var mons = Com<InstMons>(ovo);
+		ovo.AddComponent<BoxCollider>();
+		var mons = ovo.AddComponent<InstMons>();
 		mons.MonsterIns = aranha.gameObject;
 		mons.TempoQuebraOvo = 2;
 		Object.Instantiate(ovo, new Vector3(6, 0, 6), Quaternion.identity);
@@ -76,12 +76,12 @@ public class ProcriacaoTests : Cena
 		Random.seed = 2;
 		var planta = Engine.Prefab("Planta");
 		planta.tag = "Planta";
-		Com<BoxCollider>(planta);
-		Com<Pcarnivora>(planta);
-		var script = Com<PlantaCarnivorasScript>(planta);
+		planta.AddComponent<BoxCollider>();
+		planta.AddComponent<Pcarnivora>();
+		var script = planta.AddComponent<PlantaCarnivorasScript>();
 		script.Planta = planta;
 		script.aumento = script.aumentoz = 2;
-		var bolota = Com<BolotaArm>(new GameObject("Bolota"));
+		var bolota = new GameObject("Bolota").AddComponent<BolotaArm>();
 		bolota.transform.position = new Vector3(0, 3, 0);
 		bolota.PCarnivora = planta;
 		bolota.TimeP = 10;

@@ -7,8 +7,8 @@ public class RelogioTests : Cena
 	public void J20_RelogioEQuadrosPorSegundo()
 	{
 		Statiscas.segundos = Statiscas.Dsegundos = Statiscas.Minutos = Statiscas.Deminutos = 0;
-		Com<Statiscas>(new GameObject("Statiscas"));
-		Com<FPS>(new GameObject("FPS"));
+		new GameObject("Statiscas").AddComponent<Statiscas>();
+		new GameObject("FPS").AddComponent<FPS>();
 		Engine.Run(75);
 		Assert.Equal(new[] { 0, 1, 1, 5 }, new[] { Statiscas.Deminutos, Statiscas.Minutos, Statiscas.Dsegundos, Statiscas.segundos });
 		Assert.Equal(60, FPS.FramePS, 0.5);

@@ -87,7 +87,7 @@ namespace UnityEngine
 	}
 
 	/// <summary>Each frame it moves its object straight toward the destination at speed.</summary>
-	public class NavMeshAgent : Behaviour
+	public class NavMeshAgent : Component
 	{
 		public float speed, acceleration;
 		Vector3? destino;

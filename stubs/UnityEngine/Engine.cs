@@ -48,7 +48,7 @@ namespace UnityEngine
 				var corpo = o.GetComponent<Rigidbody>();
 				if (corpo != null && corpo.useGravity) o.transform.position += new Vector3(0, -9.81f * Time.deltaTime, 0);
 				var agente = o.GetComponent<NavMeshAgent>();
-				if (agente != null && agente.enabled) agente.Mover(Time.deltaTime);
+				if (agente != null) agente.Mover(Time.deltaTime);
 			}
 			Colisoes();
 			foreach (var obj in aDestruir.ToArray())
