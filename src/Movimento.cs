@@ -22,11 +22,22 @@ public class Movimento : MonoBehaviour
 	// Carries DectF, and DesLoc for a short life.
 	public GameObject Detector;
 	public float TempoDetector = 0.5f;
+	bool Morto;
+
+	// andarIni is 0 until Start takes it, so one here is a copy's, carried from its original. The
+	// andar it copied is the run while the original hunts: the copy starts from the walk.
+	void Awake()
+	{
+		if(andarIni != 0)
+		{
+			andar = andarIni;
+		}
+	}
 
 	void Start()
 	{
 		Nome = transform.name;
-		// Taken from andar here, so a copy whose andar was raised before Start walks faster.
+		// Taken from andar here, so a copy whose andar was raised after Awake walks faster.
 		andarIni = andar;
 		Correr = andar*2;
 		StartCoroutine(Procurar());
@@ -107,8 +118,9 @@ public class Movimento : MonoBehaviour
 			VeriRan = true;
 			StartCoroutine(TempoRandom());
 		}
-		// Only its own Redutor, the one its detector left where the hero stood, ends the hunt.
-		if(Colisao.transform.tag == "Redutor" && Colisao.transform.name == transform.name)
+		// While it hunts, a Redutor of its name (its detector left it where the hero stood) ends the
+		// hunt; it takes one, and those of same-named copies stay for them.
+		if(Cacando == true && Colisao.transform.tag == "Redutor" && Colisao.transform.name == transform.name)
 		{
 			Cacando = false;
 			Destroy(Colisao.gameObject);
@@ -123,10 +135,12 @@ public class Movimento : MonoBehaviour
 		Explosao(Colisao);
 	}
 
+	// Every segment touching it calls this in the frame, before Destroy takes effect: it dies once.
 	void Explosao(Collision Colisao)
 	{
-		if(Colisao.transform.tag == "ExplosaoA")
+		if(Colisao.transform.tag == "ExplosaoA" && Morto == false)
 		{
+			Morto = true;
 			PlayerPrefs.SetInt("Pontuacao",PlayerPrefs.GetInt("Pontuacao")+PontosMob);
 			if(ObjBonus != null)
 			{

@@ -72,6 +72,22 @@ public class InimigoTests : Cena
 	}
 
 	[Fact]
+	public void RedutorSoAcabaACacadaDeQuemCaca()
+	{
+		var cacador = Inimigo("Peixe", 0, 0, 0);
+		cacador.Cacando = true;
+		var outro = Inimigo("Peixe", 6, 0, 0);
+		// Copies share a name: two Redutors under the hunter, one under the other, which walks.
+		Objeto("Peixe", 0, 0, "Redutor");
+		Objeto("Peixe", 0, 0, "Redutor");
+		Objeto("Peixe", 6, 0, "Redutor");
+		Engine.Step(1f / 60);
+		Assert.False(cacador.Cacando);
+		Assert.False(outro.Cacando);
+		Assert.Equal(2, Contar("Redutor"));
+	}
+
+	[Fact]
 	public void J7_ExplosaoMataOInimigo()
 	{
 		PlayerPrefs.SetInt("Pontuacao", 10);
@@ -79,10 +95,9 @@ public class InimigoTests : Cena
 		inimigo.PontosMob = 200;
 		inimigo.ObjBonus = Engine.Prefab("Energia");
 		inimigo.ObjBonus.tag = "Energia";
-		Engine.Step(1f / 60);
-		// A real arm: it takes its ExplosaoA tag on its first contact.
-		Object.Instantiate(Bracos()[0], new Vector3(0, -0.05f, 0.5f), Quaternion.identity);
-		Engine.Run(0.1f);
+		// A bomb 0.75 away: its four arms start there, and each reaches the enemy.
+		Object.Instantiate(Bomba("Bomba", false), new Vector3(0.75f, -0.5f, 0), Quaternion.identity);
+		Engine.Run(3.1f);
 		Assert.True(inimigo == null);
 		Assert.Equal(210, PlayerPrefs.GetInt("Pontuacao"));
 		var bonus = GameObject.FindGameObjectsWithTag("Energia");

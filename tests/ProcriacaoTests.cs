@@ -30,6 +30,8 @@ public class ProcriacaoTests : Cena
 		procriador.Normal.GetComponent<Movimento>().enabled = false;
 
 		Engine.Run(1.1f);
+		// It hunts as it clones, running at 6: the copy walks one step over its walk.
+		peixe.Cacando = true;
 		Objeto("Cruzamento", -8, -8, "Rotacionador");
 		Objeto("Cruzamento", 0, peixe.transform.position.z, "Rotacionador");
 		Engine.Step(1f / 60);
