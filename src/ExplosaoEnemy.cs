@@ -10,10 +10,12 @@ public class ExplosaoEnemy : MonoBehaviour {
 	public GameObject[] Direcoes;
 	public float X;
 	public float Z;
+	bool Explodiu;
 	void OnCollisionEnter(Collision Colisao)
 	{
-		if (Colisao.transform.tag == "Man" || Colisao.transform.tag == "ExplosaoA")
+		if ((Colisao.transform.tag == "Man" || Colisao.transform.tag == "ExplosaoA") && Explodiu == false)
 		{
+			Explodiu = true;
 			Destroy (gameObject);
 			// Destroy takes effect at frame end, so the spawns below still read this transform.
 			Instantiate (Direcoes [4],transform.position,Quaternion.identity);
@@ -40,5 +42,11 @@ public class ExplosaoEnemy : MonoBehaviour {
 			E4.transform.eulerAngles = new Vector3(transform.rotation.x, 180, transform.rotation.z);	
 			E4.gameObject.GetComponent<Ezn>().PosiLi = 2;
 		}
+	}
+	// A blast segment takes its ExplosaoA tag on its own first contact, so it may be seen only
+	// the frame after.
+	void OnCollisionStay(Collision Colisao)
+	{
+		OnCollisionEnter(Colisao);
 	}
 }

@@ -110,15 +110,22 @@ public class InimigoTests : Cena
 	{
 		var inimigo = Objeto("Bomber", 0, 0, "Enemys").AddComponent<ExplosaoEnemy>();
 		inimigo.Direcoes = Bracos();
-		Objeto("Explosao", 0.5f, 0, "ExplosaoA");
-		Engine.Run(0.1f);
+		// A second one, 3 away on the row: the first one's +x arm sets it off.
+		var segundo = Objeto("Bomber", 3, 0, "Enemys").AddComponent<ExplosaoEnemy>();
+		segundo.Direcoes = inimigo.Direcoes;
+		// Man and a blast touch the first in one frame.
+		Objeto("Man", 0.5f, 0, "Man");
+		Objeto("Explosao", -0.5f, 0, "ExplosaoA");
+		Engine.Run(0.2f);
 		Assert.True(inimigo == null);
-		Assert.Equal(1, Contar("Som"));
+		Assert.True(segundo == null);
+		Assert.Equal(2, Contar("Som"));
 		var segmentos = Segmentos();
-		foreach (var ponta in new[] { new Vector3(4.5f, -0.05f, 0), new Vector3(-4.5f, -0.05f, 0), new Vector3(0, -0.05f, 4.5f), new Vector3(0, -0.05f, -4.5f) })
+		foreach (var ponta in new[] { new Vector3(4.5f, -0.05f, 0), new Vector3(-4.5f, -0.05f, 0), new Vector3(0, -0.05f, 4.5f), new Vector3(0, -0.05f, -4.5f),
+			new Vector3(7.5f, -0.05f, 0), new Vector3(-1.5f, -0.05f, 0), new Vector3(3, -0.05f, 4.5f), new Vector3(3, -0.05f, -4.5f) })
 			Assert.Contains(ponta, segmentos);
-		// Four segments an arm, and the blast that touched it.
-		Assert.Equal(17, segmentos.Count);
+		// Four segments an arm, each went off once, and the blast that touched the first.
+		Assert.Equal(33, segmentos.Count);
 	}
 
 	[Fact]
