@@ -40,6 +40,9 @@ public class Bomb : MonoBehaviour {
 		if(Team1 == true && Man != null){
 			Man.gameObject.GetComponent<Controle>().VeriPlan = false;
 		}
+		else if(Man != null){
+			Man.gameObject.GetComponent<MovimentoMan>().VeriPlan = false;
+		}
 		GameObject SoundExplo = (GameObject)Instantiate(Direcoes[4],transform.position,Quaternion.identity);
 		SoundExplo.gameObject.GetComponent<ExplosaoMina>().TNTv = TNT;
 

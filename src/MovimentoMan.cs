@@ -174,7 +174,7 @@ public class MovimentoMan : MonoBehaviour
 			audio.Play();
 			Destroy(Colisao.gameObject);
 		}
-		if(Colisao.transform.tag == "Explosao")
+		if(Colisao.transform.tag == "Explosao" || Colisao.transform.tag == "ExplosaoA")
 		{
 			Destroy(gameObject);
 		}
@@ -185,8 +185,8 @@ public class MovimentoMan : MonoBehaviour
 		if(Colisao.transform.tag == "ParedeRedu" && Colisao.transform.name == "ParedeBloqueio" && VeriRetorno == false)
 		{
 			
-			// VeriPlan is set on the first plant and is not cleared in this file. The TNT prefab
-			// is used once TNTGet is set. The bomb gets this object as Man.
+			// VeriPlan is set on planting; the bomb, which gets this object as Man, clears it when
+			// it goes off. The TNT prefab is used once TNTGet is set.
 			if(VeriPlan == false && TNTGet == true)
 			{
 				VeriPlan=true;

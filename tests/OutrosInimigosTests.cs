@@ -112,6 +112,25 @@ public class OutrosInimigosTests : Cena
 	}
 
 	[Fact]
+	public void BomberPlantaDeNovoEMorreNaExplosaoDoHeroi()
+	{
+		var bomber = Bomber("Bomber", 0, 0);
+		Objeto("ParedeBloqueio", 0, 2, "ParedeRedu");
+		Objeto("ParedeBloqueio", 0, -6, "ParedeRedu");
+		var heroi = Heroi(1.5f, -4);
+		Engine.Run(1.5f);
+		heroi.Plantador();
+		heroi.transform.position = new Vector3(9, 0, 9);
+		// Its first bomb went off behind it; at the far wall it plants again, beside the hero's.
+		Engine.Run(2.8f);
+		Assert.Equal(2, Contar("Bomba"));
+		Assert.Equal(0f, bomber.Rotacao);
+		// The hero's bomb goes off: its -x arm crosses the lane ahead of the bomber.
+		Engine.Run(0.6f);
+		Assert.True(bomber == null);
+	}
+
+	[Fact]
 	public void BomberViraNoCruzamentoDUmaVezSimOutraNao()
 	{
 		Random.seed = 4;
