@@ -6,6 +6,7 @@ public class ArmaTest : MonoBehaviour {
 	public float aumento;
 	public GameObject Municao;
 	public float tempo = 0.1f;
+	float Espera;
 
 	// Use this for initialization
 	void Start () {
@@ -17,7 +18,12 @@ public class ArmaTest : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-		float zP = transform.forward.z + aumento ;
+		// One shot every tempo seconds.
+		Espera += Time.deltaTime;
+		if(Espera < tempo)
+			return;
+		Espera -= tempo;
+		float zP = transform.position.z + transform.forward.z + aumento ;
 		Vector3 Ponto = new Vector3 (transform.position.x,transform.position.y,zP);
 
 		GameObject Municoes =  (GameObject)Instantiate(Municao,Ponto,Quaternion.identity);

@@ -76,7 +76,8 @@ public class Controle : MonoBehaviour {
 		{
 			PlayerPrefs.SetInt("Vida",PlayerPrefs.GetInt("Vida")-1);
 			PlayerPrefs.SetInt("Pontuacao",PontIni);
-			PlayerDeah.enabled = true;
+			if(PlayerDeah!=null)
+				PlayerDeah.enabled = true;
 			Statiscas.VeriLifeHero = 1;
 			PlayerPrefs.SetInt("Derrotas",PlayerPrefs.GetInt("Derrotas")+1);
 			// Destroy takes effect at the end of the frame, so the movement code below still runs
@@ -87,7 +88,8 @@ public class Controle : MonoBehaviour {
 		else if(VeriExplo==true&&PlayerPrefs.GetInt("Vida")==0)
 		{
 			Statiscas.VeriLifeHero = 2;
-			PlayerDeah.enabled = true;
+			if(PlayerDeah!=null)
+				PlayerDeah.enabled = true;
 			// "Level" is also written elsewhere as a string under the same key. PlayerPrefs keeps
 			// one value per key, so the last write wins.
 			PlayerPrefs.SetInt("Level",0);

@@ -177,13 +177,12 @@ public class MovimentoGhost : MonoBehaviour {
         }
         
 
-        // Past ±15 on either axis the heading is reversed. The 2-unit step back is applied only on
-        // the side checked below. Without it the ghost could still be outside the bound next frame
-        // and reverse again.
+        // Past ±15 on either axis the ghost turns back in along that axis and steps 2 units inside,
+        // whatever its heading, so it is not outside the bound next frame.
         if (transform.position.x >= 15 || transform.position.x <= -15 || transform.position.z >= 15 || transform.position.z <= -15)
         {
             print("Passou");
-            if (Rotacao == 0)
+            if (transform.position.z >= 15)
             {
                 Rotacao = 180;
                 if (transform.position.z > 0)
@@ -191,7 +190,7 @@ public class MovimentoGhost : MonoBehaviour {
                     transform.position = new Vector3(transform.position.x, transform.position.y, transform.position.z - 2);
                 }
             }
-            else if (Rotacao == 90)
+            else if (transform.position.x >= 15)
             {
                 Rotacao = 270;
                 if (transform.position.x > 0)
@@ -200,7 +199,7 @@ public class MovimentoGhost : MonoBehaviour {
                 }
 
             }
-            else if (Rotacao == 180)
+            else if (transform.position.z <= -15)
             {
                 Rotacao = 0;
                 if (transform.position.z < 0)
@@ -208,7 +207,7 @@ public class MovimentoGhost : MonoBehaviour {
                     transform.position = new Vector3(transform.position.x, transform.position.y, transform.position.z + 2);
                 }
             }
-            else if (Rotacao == 270)
+            else if (transform.position.x <= -15)
             {
                 Rotacao = 90;
                 if (transform.position.x < 0)

@@ -158,9 +158,8 @@ public class MovimentoMan : MonoBehaviour
 		{
 			
 			GetComponentInChildren<Animation>().animation["Andando"].speed = 2;
-			// Each Energia pickup doubles the current speed, so it compounds: 2 becomes 4, then 8.
-			// Correr keeps its value from Start.
-			andar *=2;
+			// Energia sets the run speed, twice the starting walk speed, however many are taken.
+			andar = Correr;
 			
 			audio.clip = Soun1;
 			audio.Play();

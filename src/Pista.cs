@@ -46,8 +46,10 @@ public class Pista : MonoBehaviour
 
 	void Update()
 	{
-		// Rastro must already be set by a collision, or this lookup fails. Correr equal to 1
-		// switches to double speed.
+		// Rastro is set by the first collision with a Rastreador; until then there is nothing to
+		// follow. Correr equal to 1 switches to double speed.
+		if(Rastro == null)
+			return;
 		if(Rastro.gameObject.GetComponent<Rastreadorr>().Correr ==1)
 			{
 				Agente.speed = VeloDobro;

@@ -67,5 +67,15 @@ public class HeroiTests : Cena
 				Assert.Equal("FimGame", Application.loadedLevelName);
 			}
 		}
+
+		// A level with no death image: one life less, once, and the hero gone.
+		Engine.Reset();
+		PlayerPrefs.SetInt("Vida", 2);
+		var semImagem = Heroi(0, 0);
+		semImagem.PlayerDeah = null;
+		Objeto("Aranha", 0.5f, 0, "Enemys");
+		Engine.Run(0.1f);
+		Assert.True(semImagem == null);
+		Assert.Equal(1, PlayerPrefs.GetInt("Vida"));
 	}
 }

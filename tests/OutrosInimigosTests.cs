@@ -49,6 +49,13 @@ public class OutrosInimigosTests : Cena
 		Engine.Run(0.1f);
 		Assert.Equal(0f, fantasma.Rotacao);
 		Assert.Equal(-12.9, fantasma.transform.position.z, 0.3);
+
+		// Hunting along z past x = 15, it turns back in along x.
+		fantasma.Cacando = 1;
+		fantasma.transform.position = new Vector3(15.5f, 0, 2);
+		Engine.Run(0.5f);
+		Assert.Equal(270f, fantasma.Rotacao);
+		Assert.True(fantasma.transform.position.x < 13.5f);
 	}
 
 	[Fact]
@@ -109,6 +116,10 @@ public class OutrosInimigosTests : Cena
 		Engine.Step(1f / 60);
 		Assert.Equal(4f, bomber.andar);
 		Assert.True(outro == null);
+		// A second Energia keeps the run speed.
+		Objeto("Energia", 0, bomber.transform.position.z, "Energia");
+		Engine.Step(1f / 60);
+		Assert.Equal(4f, bomber.andar);
 	}
 
 	[Fact]

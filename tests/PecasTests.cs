@@ -47,15 +47,18 @@ public class PecasTests : Cena
 		Engine.Run(0.2f);
 		Assert.Equal(0, Contar("Gelo"));
 
+		// One shot every tempo (0.1 s), from the gun's own place, flying along its heading.
 		var arma = new GameObject("Arma").AddComponent<ArmaTest>();
+		arma.transform.position = new Vector3(0, 0, 5);
 		arma.transform.eulerAngles = new Vector3(0, 90, 0);
 		arma.Municao = Engine.Prefab("Municao");
 		arma.Municao.tag = "Bala";
 		arma.Municao.AddComponent<Municao>();
-		Engine.Run(10f / 60);
+		Engine.Run(0.55f);
 		var balas = GameObject.FindGameObjectsWithTag("Bala");
-		Assert.Equal(10, balas.Length);
-		Assert.Equal(new Vector3(1.5f, 0, 0), balas[0].transform.position);
+		Assert.Equal(5, balas.Length);
+		Assert.Equal(5, balas[0].transform.position.z, 0.01);
+		Assert.True(balas[0].transform.position.x > 4);
 	}
 
 	[Fact]
