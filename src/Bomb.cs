@@ -46,22 +46,18 @@ public class Bomb : MonoBehaviour {
 		GameObject SoundExplo = (GameObject)Instantiate(Direcoes[4],transform.position,Quaternion.identity);
 		SoundExplo.gameObject.GetComponent<ExplosaoMina>().TNTv = TNT;
 
-		Vector3 PosicaoXP = new Vector3(transform.position.x,transform.position.y,transform.position.z);
-		GameObject XP = (GameObject)Instantiate(Direcoes[0],PosicaoXP,Quaternion.identity);
+		GameObject XP = (GameObject)Instantiate(Direcoes[0],transform.position,Quaternion.identity);
 		// transform.rotation.x is a quaternion component rather than an angle, so the x and z
 		// angles passed here are not the bomb's Euler angles.
 		XP.transform.eulerAngles = new Vector3(transform.rotation.x,270.0f,transform.rotation.z);
 		XP.gameObject.GetComponent<Exp>().PosiLi = TorN;
-		Vector3 PosicaoXN = new Vector3(transform.position.x,transform.position.y,transform.position.z);
-		GameObject XN = (GameObject)Instantiate(Direcoes[1],PosicaoXN,Quaternion.identity);
+		GameObject XN = (GameObject)Instantiate(Direcoes[1],transform.position,Quaternion.identity);
 		XN.transform.eulerAngles = new Vector3(transform.rotation.x,90.0f,transform.rotation.z);
 		XN.gameObject.GetComponent<Exn>().PosiLi = TorN;
-		Vector3 PosicaoZP = new Vector3(transform.position.x,transform.position.y,transform.position.z);
-		GameObject ZP = (GameObject)Instantiate(Direcoes[2],PosicaoZP,Quaternion.identity);
+		GameObject ZP = (GameObject)Instantiate(Direcoes[2],transform.position,Quaternion.identity);
 		ZP.transform.eulerAngles = new Vector3(transform.rotation.x,0.0f,transform.rotation.z);
 		ZP.gameObject.GetComponent<Ezp>().PosiLi = TorN;
-		Vector3 PosicaoZN = new Vector3(transform.position.x,transform.position.y,transform.position.z);
-		GameObject ZN = (GameObject)Instantiate(Direcoes[3],PosicaoZN,Quaternion.identity);
+		GameObject ZN = (GameObject)Instantiate(Direcoes[3],transform.position,Quaternion.identity);
 		ZN.transform.eulerAngles = new Vector3(transform.rotation.x,180.0f,transform.rotation.z);
 		ZN.gameObject.GetComponent<Ezn>().PosiLi = TorN;
 

@@ -19,24 +19,20 @@ public class ExplosaoEnemy : MonoBehaviour {
 			Destroy (gameObject);
 			// Destroy takes effect at frame end, so the spawns below still read this transform.
 			Instantiate (Direcoes [4],transform.position,Quaternion.identity);
-			Vector3 Pos1 = new Vector3(transform.position.x, transform.position.y, transform.position.z);
-			var E1 = (GameObject)Instantiate(Direcoes[0], Pos1, Quaternion.identity);
+			var E1 = (GameObject)Instantiate(Direcoes[0], transform.position, Quaternion.identity);
 			E1.transform.eulerAngles = new Vector3(transform.rotation.x, 270, transform.rotation.z);
 			// Index 0 must carry Exp, 1 Exn, 2 Ezp and 3 Ezn, or GetComponent returns null.
 			E1.gameObject.GetComponent<Exp>().PosiLi = 2;
 			
-			Vector3 Pos2 = new Vector3(transform.position.x, transform.position.y, transform.position.z);
-			var E2 = (GameObject)Instantiate(Direcoes[1], Pos2, Quaternion.identity);
+			var E2 = (GameObject)Instantiate(Direcoes[1], transform.position, Quaternion.identity);
 		 	E2.transform.eulerAngles = new Vector3(transform.rotation.x, 90, transform.rotation.z);
 			E2.gameObject.GetComponent<Exn>().PosiLi = 2;
 			
-			Vector3 Pos3 = new Vector3(transform.position.x, transform.position.y, transform.position.z);
-			var E3 = (GameObject)Instantiate(Direcoes[2], Pos3, Quaternion.identity);
+			var E3 = (GameObject)Instantiate(Direcoes[2], transform.position, Quaternion.identity);
 			 E3.transform.eulerAngles = new Vector3(transform.rotation.x, 0, transform.rotation.z);
 			 E3.gameObject.GetComponent<Ezp>().PosiLi = 2;
 			
-			Vector3 Pos4 = new Vector3(transform.position.x, transform.position.y, transform.position.z);
-			var E4 = (GameObject)Instantiate(Direcoes[3], Pos4, Quaternion.identity);
+			var E4 = (GameObject)Instantiate(Direcoes[3], transform.position, Quaternion.identity);
 			// The x and z passed are quaternion components, not angles; only the yaw is
 			// meaningful.
 			E4.transform.eulerAngles = new Vector3(transform.rotation.x, 180, transform.rotation.z);	
