@@ -36,12 +36,12 @@ public class Exn : MonoBehaviour {
      		Vector3 GerarPos = new Vector3(transform.position.x - 1.5F, 0-0.05F, transform.position.z);
      		// The copy carries this object's Posicao, so after the increment each link counts one
      		// higher; with Posicao 0 and PosiLi 2 copies are made at counts 0, 1 and 2.
-     		var WayDo = (GameObject) Instantiate(gameObject, GerarPos, Quaternion.identity);
+     		var Proximo = (GameObject) Instantiate(gameObject, GerarPos, Quaternion.identity);
      		// The copy's x and z angles are set to position values; only the 90 yaw matches the
      		// direction.
-     		WayDo.transform.eulerAngles = new Vector3(transform.position.x, 90, transform.position.z);
-     		WayDo.gameObject.GetComponent<Exn>().enabled = true;
-     		WayDo.gameObject.GetComponent<Exn>().Posicao ++;
+     		Proximo.transform.eulerAngles = new Vector3(transform.position.x, 90, transform.position.z);
+     		Proximo.gameObject.GetComponent<Exn>().enabled = true;
+     		Proximo.gameObject.GetComponent<Exn>().Posicao ++;
      		
      	}
      }

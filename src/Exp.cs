@@ -36,11 +36,11 @@ public class Exp : MonoBehaviour {
      		Vector3 GerarPos = new Vector3(transform.position.x + 1.5F, 0-0.05F, transform.position.z);
      		// The copy inherits Posicao and then increments it, so the chain stops once it exceeds
      		// PosiLi.
-     		var WayDo = (GameObject) Instantiate(gameObject, GerarPos, Quaternion.identity);
+     		var Proximo = (GameObject) Instantiate(gameObject, GerarPos, Quaternion.identity);
      		// Only the 270 yaw reflects the spread direction; x and z take position values.
-     		WayDo.transform.eulerAngles = new Vector3(transform.position.x, 270, transform.position.z);
-     		WayDo.gameObject.GetComponent<Exp>().enabled = true;
-     		WayDo.gameObject.GetComponent<Exp>().Posicao ++;
+     		Proximo.transform.eulerAngles = new Vector3(transform.position.x, 270, transform.position.z);
+     		Proximo.gameObject.GetComponent<Exp>().enabled = true;
+     		Proximo.gameObject.GetComponent<Exp>().Posicao ++;
      		
      	}
      }

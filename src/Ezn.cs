@@ -35,11 +35,11 @@ public class Ezn : MonoBehaviour {
      	{
      		Vector3 GerarPos = new Vector3(transform.position.x, 0-0.05F, transform.position.z - 1.5F);
      		// The copy inherits Posicao and increments it, so the chain ends after PosiLi.
-     		var WayDo = (GameObject) Instantiate(gameObject, GerarPos, Quaternion.identity);
+     		var Proximo = (GameObject) Instantiate(gameObject, GerarPos, Quaternion.identity);
      		// Only the 180 yaw matters; x and z take position values.
-     		WayDo.transform.eulerAngles = new Vector3(transform.position.x, 180, transform.position.z);
-     		WayDo.gameObject.GetComponent<Ezn>().enabled = true;
-     		WayDo.gameObject.GetComponent<Ezn>().Posicao ++;
+     		Proximo.transform.eulerAngles = new Vector3(transform.position.x, 180, transform.position.z);
+     		Proximo.gameObject.GetComponent<Ezn>().enabled = true;
+     		Proximo.gameObject.GetComponent<Ezn>().Posicao ++;
      		
      	}
      }

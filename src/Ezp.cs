@@ -36,11 +36,11 @@ public class Ezp : MonoBehaviour {
      	{
      		Vector3 GerarPos = new Vector3(transform.position.x, 0-0.05F, transform.position.z + 1.5F);
      		// The copy inherits Posicao and increments it, so chain length is bounded by PosiLi.
-     		var WayDo = (GameObject) Instantiate(gameObject, GerarPos, Quaternion.identity);
+     		var Proximo = (GameObject) Instantiate(gameObject, GerarPos, Quaternion.identity);
      		// Only the 0 yaw matters; x and z take position values.
-     		WayDo.transform.eulerAngles = new Vector3(transform.position.x, 0, transform.position.z);
-     		WayDo.gameObject.GetComponent<Ezp>().enabled = true;
-     		WayDo.gameObject.GetComponent<Ezp>().Posicao ++;
+     		Proximo.transform.eulerAngles = new Vector3(transform.position.x, 0, transform.position.z);
+     		Proximo.gameObject.GetComponent<Ezp>().enabled = true;
+     		Proximo.gameObject.GetComponent<Ezp>().Posicao ++;
      		
      	}
      }
